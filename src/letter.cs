@@ -173,11 +173,12 @@ namespace CW_hook
                                          CW_code.Add(new Signal(true, dush)); CW_code.Add(new Signal(false, l_pause));
                                          visibleLetter = "2";
                            }
-                           else {       CW_code.Add(new Signal(true, dush)); CW_code.Add(new Signal(false, 1));
-                                        CW_code.Add(new Signal(true, 1)); CW_code.Add(new Signal(false, 1));
+                           else {       CW_code.Add(new Signal(true, 1)); CW_code.Add(new Signal(false, 1));
+                                        CW_code.Add(new Signal(true, dush)); CW_code.Add(new Signal(false, 1));
                                         CW_code.Add(new Signal(true, dush)); CW_code.Add(new Signal(false, 1));
                                         CW_code.Add(new Signal(true, 1)); CW_code.Add(new Signal(false, 1));
-                                        CW_code.Add(new Signal(true, dush)); CW_code.Add(new Signal(false, l_pause));
+                                        CW_code.Add(new Signal(true, dush)); CW_code.Add(new Signal(false, 1));
+                                        CW_code.Add(new Signal(true, 1)); CW_code.Add(new Signal(false, l_pause));
                                         visibleLetter = "@";
                            }
 				break; }

@@ -58,7 +58,7 @@ namespace CW_hook.Tests
         [Fact]
         public void ShiftPicksTheShiftedSymbol()
         {
-            Assert.Equal(new[] { "@\t###_#_###_#_###___", "?\t#_#_###_###_#_#___", "?\t#_#_###_###_#_#___" },
+            Assert.Equal(new[] { "@\t#_###_###_#_###_#___", "?\t#_#_###_###_#_#___", "?\t#_#_###_###_#_#___" },
                 Run("27?", "--shift"));
             Assert.Equal(new[] { " , \t###_###_#_#_###_###___" }, Run("?", "--rus", "--shift"));
         }
