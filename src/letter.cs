@@ -26,7 +26,7 @@ namespace CW_hook
         /// <summary>
         /// Символ, который имитирует телеграфист, передающий текст.
         /// </summary>
-        char bbb;
+        char symbol;
 
         /// <summary>
         /// Признак регистра
@@ -75,7 +75,7 @@ namespace CW_hook
         /// </summary>
         public char bukva
         {
-            get { return bbb; }
+            get { return symbol; }
             // Assigning rebuilds CW_code at once from the current rus, shift, dush, l_pause and
             // spase_pause. Changing those fields afterwards does not alter the code already built.
             set { Set_bukva(value); }
@@ -110,7 +110,7 @@ namespace CW_hook
             shift = false;
             rus = false;
             num = 0;
-            bbb = '\0';
+            symbol = '\0';
             // A dash lasts three dots unless the other constructor overrides it.
             dush = 3;
             CW_code = new List<Signal>();
@@ -142,7 +142,7 @@ namespace CW_hook
             CW_code.Clear();
             // Stored before the switch, so bukva returns the character even when no code is built
             // for it.
-            bbb = ch;
+            symbol = ch;
             switch (ch)
             {
                 #region Цифры
