@@ -121,11 +121,11 @@ namespace CW_hook
         /// Runs the default constructor first, so CW_code starts empty and Tick at zero before the
         /// given lengths are stored.
         /// </summary>
-        public Letter(bool is_rus, bool is_shift, int ddd, int space, int pause ) : this()
+        public Letter(bool is_rus, bool is_shift, int dash, int space, int pause ) : this()
         {
             shift = is_shift;
             rus = is_rus;
-            dush = ddd;
+            dush = dash;
             this.spase_pause = space;
             this.l_pause = pause;
         }
