@@ -376,7 +376,7 @@ namespace CW_hook
                 case  '/': SLASH();
                 break; 
 
-                case  '=': AR();
+                case  '=': EQUALS();
                 break; 
 
                 case  ' ': SPACE();
@@ -712,7 +712,7 @@ namespace CW_hook
         /// <summary>
         /// Sent for '='. The padded text is what the display shows.
         /// </summary>
-        void AR()
+        void EQUALS()
         {   CW_code.Add(new Signal (true, dush)); CW_code.Add(new Signal(false, 1));
 	        CW_code.Add(new Signal (true, 1)); CW_code.Add(new Signal(false, 1));
 	        CW_code.Add(new Signal (true, 1)); CW_code.Add(new Signal(false, 1));
